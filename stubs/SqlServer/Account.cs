@@ -53,16 +53,19 @@ namespace SqlServerStandIn
             this.name = name;
             connection = new SqliteConnection("Data Source=:memory:");
             connection.Open();
-            connection.CreateCollation("GUID", (a, b) => string.CompareOrdinal(Guid(a), Guid(b)));
+            connection.CreateCollation("GUID", (a, b) => string.CompareOrdinal(GuidKey(a), GuidKey(b)));
             // SQLite 3.40's automatic join indexes ignore a column's RTRIM collation: padded char(n) would not join
             Run("PRAGMA automatic_index = off");
-            script = Regex.Replace(script, @"(?is)create\s+table.*?\);", m => Regex.Replace(m.Value,
-                @"(?i)\b(n?char\s*\(\s*\d+\s*\)|uniqueidentifier)", c => c.Value + (c.Value.StartsWith("u", StringComparison.OrdinalIgnoreCase) ? " COLLATE GUID" : " COLLATE RTRIM")));
+            script = Regex.Replace(script, @"(?is)create\s+table.*?\);", m =>
+            {
+                string table = Regex.Replace(m.Value, @"(?i)\bn?char\s*\(\s*\d+\s*\)", "$0 COLLATE RTRIM");
+                return Regex.Replace(table, @"(?i)\buniqueidentifier\b", "$0 COLLATE GUID");
+            });
             Run(script);
             BuildCatalogue();
         }
 
-        static string Guid(string value)
+        static string GuidKey(string value)
         {
             return value.Trim('{', '}').ToUpperInvariant();
         }
