@@ -235,7 +235,7 @@ namespace K3实用数据字典
             if (radK3.Checked)
             {
                 strsql = "select a.ftableid,rtrim(ftablename) as ftablename,rtrim(b.fdescription) as fdescription,rtrim(a.ffieldname) ffieldname,rtrim(a.fdescription)  as 字段描述 from t_fielddescription a inner join t_tabledescription b on a.ftableid = b.ftableid" +
-                        " where ffieldname  like'%" + strfind + "% ' or a.fdescription like '%" + strfind + "% '";
+                        " where ffieldname  like'%" + strfind + "%' or a.fdescription like '%" + strfind + "%'";
             }
             else
             {
@@ -268,7 +268,7 @@ namespace K3实用数据字典
                 string strfind = txtfind_hr.Text.ToString();
                 if (rbtnUp_HR.Checked == true)
                 {
-                    if (strfind.CompareTo(lastFindString) != 0)
+                    if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TV_HR)
                     {
                         //向上查找，当开始查找时，从0位置开始 .
                         lastFindCount = FindNodePartUp(strfind, 0, TV_HR.Nodes);
@@ -283,7 +283,7 @@ namespace K3实用数据字典
                 }
                 else
                 {
-                    if (strfind.CompareTo(lastFindString) != 0)
+                    if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TV_HR)
                     {
                         //向下查找，当开始查找时，从0位置开始 .
                         lastFindCount = FindNodePartDown(strfind, 0, TV_HR.Nodes);
@@ -338,7 +338,7 @@ namespace K3实用数据字典
                 string strfind = TxtFind.Text.ToString();
                 if (rbtnUp.Checked == true)
                 {
-                    if (strfind.CompareTo(lastFindString) != 0)
+                    if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TRSystem)
                     {
                         //向上查找，当开始查找时，从0位置开始 .
                         lastFindCount = FindNodePartUp(strfind, 0, TRSystem.Nodes);
@@ -353,7 +353,7 @@ namespace K3实用数据字典
                 }
                 else
                 {
-                    if (strfind.CompareTo(lastFindString) != 0)
+                    if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TRSystem)
                     {
                         //向下查找，当开始查找时，从0位置开始 .
                         lastFindCount = FindNodePartDown(strfind, 0, TRSystem.Nodes);
@@ -534,7 +534,7 @@ namespace K3实用数据字典
                 string strfind = txt_find_temp.Text.ToString();
                 if (rbtnUp_TEMP.Checked == true)
                 {
-                    if (strfind.CompareTo(lastFindString) != 0)
+                    if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TV_Temp)
                     {
                         //向上查找，当开始查找时，从0位置开始 .
                         lastFindCount = FindNodePartUp(strfind, 0, TV_Temp.Nodes);
@@ -549,7 +549,7 @@ namespace K3实用数据字典
                 }
                 else
                 {
-                    if (strfind.CompareTo(lastFindString) != 0)
+                    if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TV_Temp)
                     {
                         //向下查找，当开始查找时，从0位置开始 .
                         lastFindCount = FindNodePartDown(strfind, 0, TV_Temp.Nodes);
@@ -616,7 +616,7 @@ namespace K3实用数据字典
                         from BodyData in Table
                         group BodyData by BodyData.Element("FName").Value;
                 XElement TableInfo = Table.FirstOrDefault();
-                if (TableInfo.Element("FMasterTable").ToString() != "")
+                if (TableInfo != null && TableInfo.Element("FMasterTable").ToString() != "")
                 {
                     string[] arrMtable = TableInfo.Element("FMasterTable").ToString().Split(',');
 
@@ -627,7 +627,7 @@ namespace K3实用数据字典
                                           where (string)item.Element("原表别名") == strins
                                           select item).FirstOrDefault();
 
-                        arrMtable[i] = TableInfo.Element("FTableName").ToString();
+                        arrMtable[i] = TableInfo.Element("原表").ToString();
                         i++;
                     }
                 }

@@ -12,7 +12,7 @@ INSERT INTO t_TableDescription VALUES
     (2001, 'ICStockBill', '出入库单据表', 2),
     (2002, 'ICStockBillEntry', '出入库单据分录表', 2);
 
-CREATE TABLE t_FieldDescription (FTableID int NOT NULL, FFieldName char(40) NOT NULL, FDescription nchar(40) NOT NULL, FFieldNote nvarchar(255) NULL);
+CREATE TABLE t_FieldDescription (FTableID int NOT NULL, FFieldName varchar(40) NOT NULL, FDescription nchar(40) NOT NULL, FFieldNote nvarchar(255) NULL);
 INSERT INTO t_FieldDescription VALUES
     (1001, 'FItemID', '物料内码', '主键'),
     (1001, 'FNumber', '物料代码', NULL),
@@ -112,3 +112,18 @@ INSERT INTO ICClassTableInfo VALUES
     (1001, 2002, 'FQty', '实收数量', 'ICStockBillEntry'),
     (1002, 2001, 'FBillNo', '编号', 'ICStockBill'),
     (1002, 2002, 'FQty', '实发数量', 'ICStockBillEntry');
+
+-- K3 单据关联（字段内容说明）
+CREATE TABLE ICTransactionType (FID int NOT NULL, FName nvarchar(80) NOT NULL, FListTemplateID int NOT NULL);
+INSERT INTO ICTransactionType VALUES (1, '外购入库', 1), (21, '销售出库', 2);
+
+CREATE TABLE ICListTemplate (FID int NOT NULL, FTemplateID int NOT NULL, FFilter varchar(255) NOT NULL, FMasterTable varchar(255) NOT NULL);
+INSERT INTO ICListTemplate VALUES (1, 101, 'v1.FTranType=1', 'v1,u1'), (2, 121, 'v1.FTranType=21', 'v1,u1');
+
+CREATE TABLE ICTableRelation (FTypeID int NOT NULL, FTableName varchar(50) NOT NULL, FFieldName varchar(50) NOT NULL, FTableNameAlias varchar(50) NOT NULL,
+    FTableName11 varchar(50) NOT NULL, FFieldName11 varchar(50) NOT NULL, FTableNameAlias11 varchar(50) NOT NULL, FLogic varchar(50) NOT NULL);
+INSERT INTO ICTableRelation VALUES
+    (101, 'ICStockBill', 'FInterID', 'v1', 'ICStockBillEntry', 'FInterID', 'u1', 'INNER JOIN'),
+    (101, 'ICStockBillEntry', 'FItemID', 'u1', 't_ICItem', 'FItemID', 't1', 'INNER JOIN'),
+    (121, 'ICStockBillEntry', 'FItemID', 'u1', 't_ICItem', 'FItemID', 't1', 'INNER JOIN'),
+    (121, 'ICStockBill', 'FDeptID', 'v1', 't_Department', 'FItemID', 't2', 'LEFT JOIN');

@@ -82,6 +82,12 @@ namespace K3实用数据字典.Tests
                 Assert.Equal("销售出库单【ICStockBill】", find("库单", true));
                 Assert.Equal(AtTop, find("发票", true));
 
+                // 同样的文字先在K3树里找到，再到模板树里找时从模板树的头或尾查起
+                Find(form, "TxtFind", "BtnFind", "rbtnUp", "icstockbill", true);
+                Assert.Equal("销售出库单【ICStockBill】", find("icstockbill", true));
+                Find(form, "TxtFind", "BtnFind", "rbtnUp", "icstockbill", false);
+                Assert.Equal("外购入库单【ICStockBill】", find("icstockbill", false));
+
                 find("'", false);
                 Assert.Equal("不能为空或者存在非法字符！", ErrorOf(form, "txt_find_temp"));
             }
@@ -100,6 +106,10 @@ namespace K3实用数据字典.Tests
                 box.Text = "物料";
                 StandIn.Raise(search, "OnClick", EventArgs.Empty);
                 Assert.Equal(new[] { "t_ICItem|物料表|FItemID|物料内码|1001", "t_ICItem|物料表|FNumber|物料代码|1001", "t_ICItem|物料表|FName|物料名称|1001", "ICStockBillEntry|出入库单据分录表|FItemID|物料|2002" }, rows());
+
+                box.Text = "FItem";
+                StandIn.Raise(search, "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { "t_ICItem|物料表|FItemID|物料内码|1001", "t_Department|部门表|FItemID|部门内码|1002", "ICStockBillEntry|出入库单据分录表|FItemID|物料|2002" }, rows());
 
                 StandIn.Field<RadioButton>(form, "radHR").Checked = true;
                 box.Text = "date";

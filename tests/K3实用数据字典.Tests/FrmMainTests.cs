@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -102,6 +103,26 @@ namespace K3实用数据字典.Tests
                 Assert.Equal(new[] { "ICStockBill", "ICStockBillEntry" }, Column(fields, "表名"));
                 Assert.Equal(new[] { "2001", "2002" }, Column(fields, "表ID"));
                 Assert.Equal("表|视图: ICStockBill", StandIn.Field<TextBox>(form, "textBox3").Text);
+            }
+        }
+
+        [Fact]
+        public void 字段内容说明列出字段的单据关联()
+        {
+            using (FrmMain form = standIn.Open())
+            {
+                Button search = StandIn.Field<Button>(form, "btn_fileddesc");
+                StandIn.Field<TextBox>(form, "txtFiledName").Text = "FItemID";
+                StandIn.Field<TextBox>(form, "txtTableName").Text = "ICStockBillEntry";
+                StandIn.Raise(search, "OnClick", EventArgs.Empty);
+                DataGridView relations = StandIn.Field<DataGridView>(form, "DG_Filed");
+                Assert.Equal(new[] { "t_ICItem", "t_ICItem" }, Column(relations, "关联表"));
+                Assert.Equal(new[] { "外购入库", "销售出库" }, Column(relations, "FName"));
+
+                // 表名与单据类型名相符时，先按单据类型读出的主表不影响结果
+                StandIn.Field<TextBox>(form, "txtTableName").Text = "外购入库";
+                StandIn.Raise(search, "OnClick", EventArgs.Empty);
+                Assert.Empty(Column(relations, "关联表"));
             }
         }
     }
