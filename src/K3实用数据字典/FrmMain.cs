@@ -30,10 +30,7 @@ namespace K3实用数据字典
                 InitializeComponent();
 
                 toolStripStatusLabel1.Text = "系统当前时间：" + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
-                string serverName = String.Empty;
-                string dbName = String.Empty;
 
-                strconn = tmpconn;
                 strconn = tmpconn.Remove(0, 49);
                 LoadTreeData(this.TRSystem.Nodes, "0");
                 LoadTreeData_HR(this.TV_HR.Nodes, "0");
@@ -74,17 +71,17 @@ namespace K3实用数据字典
 
             foreach (XElement sub in SubSys)
             {
-                TreeNode n1 = TRSystem.Nodes.Add(sub.Element("FSubSysID").Value.ToString(), sub.Element("FName").Value.ToString());
+                TreeNode n1 = TRSystem.Nodes.Add(sub.Element("FSubSysID").Value, sub.Element("FName").Value);
                 n1.ImageIndex = 0;
                 var Table = from item in Dom_Table.Descendants("NewDataSet").Elements("Table")
                             where item.Element("FSubSystemID").Value ==
-                            sub.Element("FSubSysID").Value.ToString()
+                            sub.Element("FSubSysID").Value
                             select item;
 
                 foreach (XElement tb in Table)
                 {
-                    TreeNode n2 = n1.Nodes.Add(tb.Element("FTableID").Value.ToString().Trim() + "|" + tb.Element("FTableName").Value.ToString().Trim(),
-                        tb.Element("FDescription").Value.ToString().Trim() + "【" + tb.Element("FTableName").Value.ToString().Trim() + "】");
+                    TreeNode n2 = n1.Nodes.Add(tb.Element("FTableID").Value.Trim() + "|" + tb.Element("FTableName").Value.Trim(),
+                        tb.Element("FDescription").Value.Trim() + "【" + tb.Element("FTableName").Value.Trim() + "】");
                     n2.ImageIndex = 1;
                 }
             }
@@ -123,17 +120,17 @@ namespace K3实用数据字典
 
             foreach (XElement sub in SubSys)
             {
-                TreeNode n1 = TV_HR.Nodes.Add(sub.Element("ID").Value.ToString(), sub.Element("Name").Value.ToString());
+                TreeNode n1 = TV_HR.Nodes.Add(sub.Element("ID").Value, sub.Element("Name").Value);
                 n1.ImageIndex = 0;
                 var Table = from item in Dom_Table.Descendants("NewDataSet").Elements("Table")
                             where item.Element("cID").Value ==
-                            sub.Element("ID").Value.ToString()
+                            sub.Element("ID").Value
                             select item;
 
                 foreach (XElement tb in Table)
                 {
-                    TreeNode n2 = n1.Nodes.Add(tb.Element("ID").Value.ToString().Trim() + "|" + tb.Element("sys_table_name").Value.ToString().Trim(),
-                        tb.Element("Name").Value.ToString().Trim() + "【" + tb.Element("sys_table_name").Value.ToString().Trim() + "】");
+                    TreeNode n2 = n1.Nodes.Add(tb.Element("ID").Value.Trim() + "|" + tb.Element("sys_table_name").Value.Trim(),
+                        tb.Element("Name").Value.Trim() + "【" + tb.Element("sys_table_name").Value.Trim() + "】");
                     n2.ImageIndex = 1;
                 }
             }
@@ -158,8 +155,8 @@ namespace K3实用数据字典
             var Table = Dom_K3.Descendants("NewDataSet").Elements("Table");
             foreach (XElement tb in Table)
             {
-                TreeNode n2 = root.Nodes.Add(tb.Element("FID").Value.ToString().Trim() + "|" + tb.Element("FTableName").Value.ToString().Trim(),
-                    tb.Element("FName_CHS").Value.ToString().Trim() + "【" + tb.Element("FTableName").Value.ToString().Trim() + "】");
+                TreeNode n2 = root.Nodes.Add(tb.Element("FID").Value.Trim() + "|" + tb.Element("FTableName").Value.Trim(),
+                    tb.Element("FName_CHS").Value.Trim() + "【" + tb.Element("FTableName").Value.Trim() + "】");
                 n2.ImageIndex = 1;
             }
 
@@ -231,7 +228,6 @@ namespace K3实用数据字典
                 return;
             }
             strfind = strfind.Replace("'", "''");
-            DataSet ds = null;
             if (radK3.Checked)
             {
                 strsql = "select a.ftableid,rtrim(ftablename) as ftablename,rtrim(b.fdescription) as fdescription,rtrim(a.ffieldname) ffieldname,rtrim(a.fdescription)  as 字段描述 from t_fielddescription a inner join t_tabledescription b on a.ftableid = b.ftableid" +
@@ -244,7 +240,7 @@ namespace K3实用数据字典
                     "Where a.Name  like'%" + strfind + "%' or\tsys_field_name_  like '%" + strfind + "%' " +
                          "ORDER BY a.Sequence_, a.Name";
             }
-            ds = SqlHelper.ExecuteDataset(strconn, CommandType.Text, strsql);
+            DataSet ds = SqlHelper.ExecuteDataset(strconn, CommandType.Text, strsql);
 
             if (ds != null && ds.Tables.Count > 0)
             {
@@ -265,7 +261,7 @@ namespace K3实用数据字典
             else
             {
                 //查找树节点
-                string strfind = txtfind_hr.Text.ToString();
+                string strfind = txtfind_hr.Text;
                 if (rbtnUp_HR.Checked == true)
                 {
                     if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TV_HR)
@@ -335,7 +331,7 @@ namespace K3实用数据字典
                 // 去除空格 
                 TxtFind.Text = TxtFind.Text.Replace('\'', ' ').Trim();
                 //查找树节点
-                string strfind = TxtFind.Text.ToString();
+                string strfind = TxtFind.Text;
                 if (rbtnUp.Checked == true)
                 {
                     if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TRSystem)
@@ -531,7 +527,7 @@ namespace K3实用数据字典
             else
             {
                 //查找树节点
-                string strfind = txt_find_temp.Text.ToString();
+                string strfind = txt_find_temp.Text;
                 if (rbtnUp_TEMP.Checked == true)
                 {
                     if (strfind.CompareTo(lastFindString) != 0 || node == null || node.TreeView != TV_Temp)
